@@ -57,15 +57,10 @@ public class s3dSmoothMouseLook : MonoBehaviour {
 	}
 	
 	public void  Update (){
-		float rot;
-		rot = 0;
 		float deltaX;
-		deltaX = 0;
 		float deltaY;
-		deltaY = 0;
-		Touch touch;
 		if (Input.touchCount > 0) {
-			touch = Input.touches [0];
+			Touch touch = Input.touches [0];
 	
 			// Touch input is the offset from screen centre, so x=600 on a 1000-wide screen adds
 			// 100 * sensitivityX each frame.
@@ -86,15 +81,11 @@ public class s3dSmoothMouseLook : MonoBehaviour {
 			rotArrayY.RemoveAt (0);
 		if (!(rotArrayX.length < frameCounter))
 			rotArrayX.RemoveAt (0);
-		int i;
-		for (i = 0; i < rotArrayY.length; i++) {
-			rot = (float)rotArrayY [i];
-			rotAverageY += rot;
+		for (int i = 0; i < rotArrayY.length; i++) {
+			rotAverageY += (float)rotArrayY [i];
 		}
-		int j;
-		for (j = 0; j < rotArrayX.length; j++) {
-			rot = (float)rotArrayX [j];
-			rotAverageX += rot;
+		for (int j = 0; j < rotArrayX.length; j++) {
+			rotAverageX += (float)rotArrayX [j];
 		}
 		// frameCounter must be above 1, or the trim empties the arrays before this divide.
 		rotAverageY /= rotArrayY.length;
