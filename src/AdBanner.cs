@@ -5,9 +5,6 @@ public class AdBanner : MonoBehaviour {
 	public GUITexture BannerTexture ;
 	public Texture2D[] ad_tex;
 	
-	public AdBanner() {
-	}
-	
 	public void Start () {
 	}
 	

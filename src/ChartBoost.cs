@@ -6,11 +6,6 @@ using UnityEngine;
 [Serializable]
 public class ChartBoost : MonoBehaviour {
 	
-	public ChartBoost ()
-	{
-	}
-	
-	
 	public void  Start (){
 		
 		#if UNITY_IPHONE

@@ -6,11 +6,6 @@ using UnityEngine;
 
 [Serializable]
 public class HeyZap : MonoBehaviour {
-	public HeyZap ()
-	{
-	}
-	
-	
 	public void  Start (){
 		#if UNITY_ANDROID
 		
